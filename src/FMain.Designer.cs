@@ -230,16 +230,18 @@ namespace TileSetMaker2
             this.TmDeleteTile.Name = "TmDeleteTile";
             this.TmDeleteTile.Size = new System.Drawing.Size(117, 22);
             this.TmDeleteTile.Text = "Delete";
+            this.TmDeleteTile.Click += new System.EventHandler(this.TmDeleteTile_Click);
             // 
             // TmRenameTile
             // 
             this.TmRenameTile.Name = "TmRenameTile";
             this.TmRenameTile.Size = new System.Drawing.Size(117, 22);
             this.TmRenameTile.Text = "Rename";
+            this.TmRenameTile.Click += new System.EventHandler(this.TmRenameTile_Click);
             // 
             // IlTiles
             // 
-            this.IlTiles.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
+            this.IlTiles.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
             this.IlTiles.ImageSize = new System.Drawing.Size(32, 32);
             this.IlTiles.TransparentColor = System.Drawing.Color.Transparent;
             // 
@@ -438,6 +440,7 @@ namespace TileSetMaker2
             this.LvTileLibrary.BackgroundImage = global::TileSetMaker2.Properties.Resources.bg;
             this.LvTileLibrary.BackgroundImageTiled = true;
             this.LvTileLibrary.ContextMenuStrip = this.CmTileLib;
+            this.LvTileLibrary.LabelEdit = true;
             this.LvTileLibrary.LargeImageList = this.IlTiles;
             this.LvTileLibrary.Location = new System.Drawing.Point(3, 19);
             this.LvTileLibrary.Name = "LvTileLibrary";

@@ -140,8 +140,8 @@ namespace TileSetMaker2
                     return false;
                 LvTileLibrary.Items.Clear();
                 IlTiles.Images.Clear();
-                IlTiles.ImageSize = ts.TileSize;
             }
+            IlTiles.ImageSize = ts.TileSize;
             TileSize = ts.TileSize;
             return true;
         }
@@ -238,7 +238,7 @@ namespace TileSetMaker2
                                        new Point(TileSize.Width*i, im.Height));
                         for (int i = 1; i < im.Height/TileSize.Height; i++)
                             g.DrawLine(Pens.Red, new Point(0, TileSize.Height*i),
-                                       new Point(im.Width, TileSize.Width*i));
+                                       new Point(im.Width, TileSize.Height*i));
                     }
                     catch (Exception)
                     {
@@ -524,33 +524,36 @@ namespace TileSetMaker2
             if (_currentAction != CurrentAction.Selection || _selectionSteps != SelectionSteps.Complete)
                 return;
             Image img = CurrentTabInfo.Image;
-            // The crop adds one more tile on top of SelSecondPoint, which already includes a tile
-            // offset from the mouse handler.
+            // SelSecondPoint already includes the last tile, from the mouse handler.
             var t = new Task<IEnumerable<Image>>(
                 () => SubdivideInTiles(ImageExtension.Crop(img,
                                                            new Rectangle(SelFirstPoint,
                                                                          new Size(
-                                                                             SelSecondPoint.X + TileSize.Width -
-                                                                             SelFirstPoint.X,
-                                                                             SelSecondPoint.Y + TileSize.Height -
-                                                                             SelFirstPoint.Y)))));
+                                                                             SelSecondPoint.X - SelFirstPoint.X,
+                                                                             SelSecondPoint.Y - SelFirstPoint.Y)))));
             // OnCompleted continues on the captured UI context, so the ImageList and ListView are
             // updated on the UI thread.
             t.GetAwaiter().OnCompleted(() =>
                 {
                     foreach (Image image in t.Result)
-                    {
-                        // Keys are "i" followed by the current image count, which keeps them
-                        // unique while the list only grows.
-                        string s = "i" + IlTiles.Images.Count;
-                        IlTiles.Images.Add(s, image);
-                        LvTileLibrary.Items.Add(s, "tile", s);
-                    }
+                        AddTile(image);
                     LvTileLibrary.Refresh();
                 });
             t.Start();
 
             
+        }
+
+        /// <summary>
+        /// Adds a tile to the library, named after its key unless a name is given.
+        /// </summary>
+        private void AddTile(Image image, string name = null)
+        {
+            // Keys are "i" followed by the current image count, which keeps them unique while
+            // the image list only grows.
+            string s = "i" + IlTiles.Images.Count;
+            IlTiles.Images.Add(s, image);
+            LvTileLibrary.Items.Add(s, name ?? s, s);
         }
 
         public IEnumerable<Image> SubdivideInTiles(Image im)
@@ -562,9 +565,9 @@ namespace TileSetMaker2
 
             Bitmap b = new Bitmap(im);
             //creating images
-            for (int i = 0; i < hor - 1; i++)
+            for (int i = 0; i < hor; i++)
             {
-                for (int j = 0; j < ver - 1; j++)
+                for (int j = 0; j < ver; j++)
                 {
                     var p = new Point(i * TileSize.Width, j * TileSize.Height);
                     ll.AddLast(b.Clone(new Rectangle(p, TileSize), im.PixelFormat));
@@ -656,11 +659,7 @@ namespace TileSetMaker2
             t.GetAwaiter().OnCompleted(() =>
                 {
                     foreach (Image image in t.Result)
-                    {
-                        string s = "i" + IlTiles.Images.Count;
-                        IlTiles.Images.Add(s, image);
-                        LvTileLibrary.Items.Add(s, "tile", s);
-                    }
+                        AddTile(image);
                     LvTileLibrary.Refresh();
                 });
             t.Start();
@@ -674,8 +673,7 @@ namespace TileSetMaker2
             for (int i = 0; i < LvTileLibrary.Items.Count; i++)
             {
                 var lvitem = LvTileLibrary.Items[i];
-                // Each tile is saved as a PNG named after its list item text, so items with the
-                // same text overwrite each other's files.
+                // Each tile is saved as a PNG named after its list item text.
                 var s = FolderDialog.SelectedPath + Path.DirectorySeparatorChar + lvitem.Text;
                 IlTiles.Images[lvitem.ImageKey].Save(s + ".png");
             }
@@ -684,7 +682,22 @@ namespace TileSetMaker2
 
         private void TbLoadTileLib_Click(object sender, EventArgs e)
         {
-            FolderDialog.ShowDialog();
+            if (FolderDialog.ShowDialog() != DialogResult.OK) return;
+            foreach (string file in Directory.GetFiles(FolderDialog.SelectedPath, "*.png"))
+                AddTile(Image.FromFile(file), Path.GetFileNameWithoutExtension(file));
+        }
+
+        private void TmDeleteTile_Click(object sender, EventArgs e)
+        {
+            // The tiles stay in IlTiles, whose keys are made from its count.
+            foreach (ListViewItem item in LvTileLibrary.SelectedItems.Cast<ListViewItem>().ToList())
+                LvTileLibrary.Items.Remove(item);
+        }
+
+        private void TmRenameTile_Click(object sender, EventArgs e)
+        {
+            if (LvTileLibrary.SelectedItems.Count > 0)
+                LvTileLibrary.SelectedItems[0].BeginEdit();
         }
         #endregion
 

@@ -1,0 +1,39 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace TileSetMaker2
+{
+    /// <summary>
+    /// Asks for a size: the tile size, or an image size in whole tiles.
+    /// </summary>
+    public partial class FTileSize : Form
+    {
+        /// <summary>
+        /// tileSize true: the tile size, starting at FMain.TileSize, in steps of one pixel.
+        /// </summary>
+        public FTileSize(bool tileSize) : this(FMain.TileSize, new Size(1, 1), tileSize)
+        {
+        }
+
+        /// <summary>
+        /// Starts at the tile size handed in and moves in steps of it.
+        /// </summary>
+        public FTileSize(Size tileSize, bool isTileSize) : this(tileSize, tileSize, isTileSize)
+        {
+        }
+
+        public FTileSize(Size size, Size step, bool tileSize)
+        {
+            InitializeComponent();
+            Text = tileSize ? "Tile Size" : "Image Size";
+            NudWidth.Increment = step.Width;
+            NudHeight.Increment = step.Height;
+            NudWidth.Value = size.Width;
+            NudHeight.Value = size.Height;
+        }
+
+        public bool Cancelled { get { return DialogResult != DialogResult.OK; } }
+
+        public Size TileSize { get { return new Size((int) NudWidth.Value, (int) NudHeight.Value); } }
+    }
+}
