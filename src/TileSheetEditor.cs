@@ -11,5 +11,15 @@ namespace TileSetMaker2
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// FMain invalidates the tab with its children after each edit; Mono hands that on to
+        /// direct children only, so the sheet is invalidated from here.
+        /// </summary>
+        protected override void OnInvalidated(InvalidateEventArgs e)
+        {
+            base.OnInvalidated(e);
+            ImageContainer.Invalidate();
+        }
     }
 }

@@ -300,8 +300,11 @@ namespace TileSetMaker2.Tests
         public void SelectionFillAndWipeActOnTheSelectedTiles()
         {
             NewSheet(32, 96, 64);
+            bool repainted = false;
+            Container.Invalidated += (s, e) => repainted = true;
             Click("TsBtSelect");
             Drag(5, 5, 40, 5);
+            Assert.IsTrue(repainted);
             var shown = Paint();
             Assert.AreEqual(255, shown.GetPixel(63, 31).B);
             Assert.AreEqual(0, shown.GetPixel(64, 5).A);
