@@ -87,7 +87,7 @@ namespace TileSetMaker2.Tests
                 };
             timer.Start();
             Get<ToolStripItem>(item).PerformClick();
-            timer.Stop();
+            timer.Dispose();
             Assert.AreEqual(0, _answers.Count, "a dialog did not open");
         }
 
