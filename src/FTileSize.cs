@@ -9,9 +9,9 @@ namespace TileSetMaker2
     public partial class FTileSize : Form
     {
         /// <summary>
-        /// tileSize true: the tile size, starting at FMain.TileSize, in steps of one pixel.
+        /// isTileSize true: the tile size, starting at FMain.TileSize, in steps of one pixel.
         /// </summary>
-        public FTileSize(bool tileSize) : this(FMain.TileSize, new Size(1, 1), tileSize)
+        public FTileSize(bool isTileSize) : this(FMain.TileSize, new Size(1, 1), isTileSize)
         {
         }
 
@@ -22,10 +22,10 @@ namespace TileSetMaker2
         {
         }
 
-        public FTileSize(Size size, Size step, bool tileSize)
+        public FTileSize(Size size, Size step, bool isTileSize)
         {
             InitializeComponent();
-            Text = tileSize ? "Tile Size" : "Image Size";
+            Text = isTileSize ? "Tile Size" : "Image Size";
             NudWidth.Increment = step.Width;
             NudHeight.Increment = step.Height;
             NudWidth.Value = size.Width;
