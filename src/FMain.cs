@@ -216,7 +216,7 @@ namespace TileSetMaker2
                 if (_selectionSteps == SelectionSteps.SelectedFirstPoint ||
                     _selectionSteps == SelectionSteps.Complete)
                 {
-                    var br = new SolidBrush(Color.FromArgb(128, 0, 0, 255));
+                    using (var br = new SolidBrush(Color.FromArgb(128, 0, 0, 255)))
                     // The overlay is drawn from the first point using absolute width and height,
                     // so it only shows correctly when the second point lies below and to the
                     // right.
@@ -247,9 +247,12 @@ namespace TileSetMaker2
             // Zoom is applied last by scaling the composited image. The PictureBox is resized to
             // match so the scroll area follows the zoom.
             var newSize = new Size((int) (label.Width*pi.Zoom), (int) (label.Height*pi.Zoom));
+            var composited = label;
             label = label.Resize(newSize, true);
+            composited.Dispose();
             pb.Size = newSize;
             paintEventArgs.Graphics.DrawImage(label, new Point(0, 0));
+            label.Dispose();
         }
 
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
@@ -311,6 +314,7 @@ namespace TileSetMaker2
             switch (_currentAction)
             {
                 case CurrentAction.PlaceTile:
+                    if (LvTileLibrary.SelectedItems.Count == 0) break;
                     var b = new Bitmap(CurrentTabInfo.Image);
                     if (TsMnReplaceTile.Checked)
                     {
@@ -321,7 +325,7 @@ namespace TileSetMaker2
                             // the placed tile do not let the old content show through.
                             for (int x = p.X; x < p.X + TileSize.Width; x++)
                             {
-                                for (int y = p.Y; y < p.Y + TileSize.Height; y++)
+                                for (int y = p.Y; y < Math.Min(p.Y + TileSize.Height, b.Height); y++)
                                 {
                                     b.SetPixel(x, y, Color.Transparent);
                                 }
@@ -355,7 +359,7 @@ namespace TileSetMaker2
                         //removing selected area
                         for (int x = p.X; x < p.X + TileSize.Width; x++)
                         {
-                            for (int y = p.Y; y < p.Y + TileSize.Height; y++)
+                            for (int y = p.Y; y < Math.Min(p.Y + TileSize.Height, i2.Height); y++)
                             {
                                 i2.SetPixel(x, y, Color.Transparent);
                             }
@@ -446,7 +450,7 @@ namespace TileSetMaker2
                 //removing selected area
                 for (int x = SelFirstPoint.X; x < SelSecondPoint.X; x++)
                 {
-                    for (int y = SelFirstPoint.Y; y < SelSecondPoint.Y; y++)
+                    for (int y = SelFirstPoint.Y; y < Math.Min(SelSecondPoint.Y, i2.Height); y++)
                     {
                         i2.SetPixel(x, y, Color.Transparent);
                     }
@@ -523,7 +527,8 @@ namespace TileSetMaker2
         {
             if (_currentAction != CurrentAction.Selection || _selectionSteps != SelectionSteps.Complete)
                 return;
-            Image img = CurrentTabInfo.Image;
+            // The task works on a copy, since the UI thread keeps painting the page image.
+            Image img = new Bitmap(CurrentTabInfo.Image);
             // SelSecondPoint already includes the last tile, from the mouse handler.
             var t = new Task<IEnumerable<Image>>(
                 () => SubdivideInTiles(ImageExtension.Crop(img,
@@ -594,6 +599,7 @@ namespace TileSetMaker2
                 {
                     case DialogResult.Yes:
                         SaveCurrentTabImage();
+                        if (!CurrentTabInfo.Saved) return;
                         break;
                     case DialogResult.No:
                         break;
@@ -609,6 +615,8 @@ namespace TileSetMaker2
 
         private void TsBtUndo_Click(object sender, EventArgs e)
         {
+            if (TcProj.TabCount == 0)
+                return;
             CurrentTabInfo.Undo();
             InvalidatePicture();
         }
@@ -654,7 +662,7 @@ namespace TileSetMaker2
             if (MessageBox.Show("Image will be all subdivided in tiles, it can take a while!", "Attention",
                                 MessageBoxButtons.OKCancel) != DialogResult.OK) return;
 
-            var img = CurrentTabInfo.Image;
+            var img = new Bitmap(CurrentTabInfo.Image);
             var t = new Task<IEnumerable<Image>>(() => SubdivideInTiles(img));
             t.GetAwaiter().OnCompleted(() =>
                 {

@@ -259,6 +259,8 @@ namespace TileSetMaker2.Tests
             Click("MiCloseTab", Press("Cancel"));
             Assert.AreEqual("Do you want to Save?", _message);
             Assert.AreEqual(1, Tabs.TabCount);
+            Click("MiCloseTab", Press("Yes"), Press("Cancel"));
+            Assert.AreEqual(1, Tabs.TabCount);
             Click("MiCloseTab", Press("No"));
             Assert.AreEqual(0, Tabs.TabCount);
         }
@@ -341,6 +343,7 @@ namespace TileSetMaker2.Tests
         [Test]
         public void UndoReturnsToTheSheetBeforeEachStroke()
         {
+            Click("TsBtUndo");
             NewSheet(32, 64, 32);
             var blank = Sheet;
             Click("TsBtUndo");
@@ -398,6 +401,12 @@ namespace TileSetMaker2.Tests
             Assert.AreNotEqual(Color.Blue.ToArgb(), Sheet.GetPixel(32, 0).ToArgb());
             Assert.AreEqual(255, Sheet.GetPixel(32, 0).A);
             AreColor(Green, Sheet.GetPixel(47, 15));
+
+            Call(Library, typeof(Control), "OnClick", EventArgs.Empty);
+            Click("TmDeleteTile");
+            var placed = Sheet;
+            Drag(5, 5);
+            Assert.AreSame(placed, Sheet);
         }
 
         [Test]
