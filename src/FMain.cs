@@ -207,11 +207,11 @@ namespace TileSetMaker2
             var pi = _pages[TcProj.SelectedTab.TabIndex];
             // Selection and grid overlays are drawn onto a clone, so the stored page image stays
             // unchanged.
-            var label = (Image) pi.Image.Clone();
+            var canvas = (Image) pi.Image.Clone();
 
-            using (Graphics g = Graphics.FromImage(label))
+            using (Graphics g = Graphics.FromImage(canvas))
             {
-                g.DrawImage(label, new Point(0, 0));
+                g.DrawImage(canvas, new Point(0, 0));
 
                 if (_selectionSteps == SelectionSteps.SelectedFirstPoint ||
                     _selectionSteps == SelectionSteps.Complete)
@@ -246,13 +246,13 @@ namespace TileSetMaker2
             }
             // Zoom is applied last by scaling the composited image. The PictureBox is resized to
             // match so the scroll area follows the zoom.
-            var newSize = new Size((int) (label.Width*pi.Zoom), (int) (label.Height*pi.Zoom));
-            var composited = label;
-            label = label.Resize(newSize, true);
+            var newSize = new Size((int) (canvas.Width*pi.Zoom), (int) (canvas.Height*pi.Zoom));
+            var composited = canvas;
+            canvas = canvas.Resize(newSize, true);
             composited.Dispose();
             pb.Size = newSize;
-            paintEventArgs.Graphics.DrawImage(label, new Point(0, 0));
-            label.Dispose();
+            paintEventArgs.Graphics.DrawImage(canvas, new Point(0, 0));
+            canvas.Dispose();
         }
 
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
@@ -342,42 +342,42 @@ namespace TileSetMaker2
                     CurrentTabInfo.EditImage(b);
                     break;
                 case CurrentAction.Paste:
-                    var i = GetImageFromClipboard();
-                    if (i == null) break;
+                    var clipboardImage = GetImageFromClipboard();
+                    if (clipboardImage == null) break;
                     var toEdit = new Bitmap(CurrentTabInfo.Image);
                     using (Graphics g = Graphics.FromImage(toEdit))
                     {
-                        g.DrawImage(i, p);
+                        g.DrawImage(clipboardImage, p);
                     }
                     CurrentTabInfo.EditImage(toEdit);
                     break;
                 case CurrentAction.Wipe:
                     //getting selected area starting from p
-                    var i2 = new Bitmap(CurrentTabInfo.Image);
+                    var wiped = new Bitmap(CurrentTabInfo.Image);
                     try
                     {
                         //removing selected area
                         for (int x = p.X; x < p.X + TileSize.Width; x++)
                         {
-                            for (int y = p.Y; y < Math.Min(p.Y + TileSize.Height, i2.Height); y++)
+                            for (int y = p.Y; y < Math.Min(p.Y + TileSize.Height, wiped.Height); y++)
                             {
-                                i2.SetPixel(x, y, Color.Transparent);
+                                wiped.SetPixel(x, y, Color.Transparent);
                             }
                         }
                     }
                     catch (ArgumentException)
                     {
                     }
-                    CurrentTabInfo.EditImage(i2);
+                    CurrentTabInfo.EditImage(wiped);
                     break;
                 case CurrentAction.Fill:
-                    var i3 = new Bitmap(CurrentTabInfo.Image);
-                    using (Graphics g = Graphics.FromImage(i3))
+                    var filled = new Bitmap(CurrentTabInfo.Image);
+                    using (Graphics g = Graphics.FromImage(filled))
                     {
-                        var bb = new SolidBrush(FillColor);
-                        g.FillRectangle(bb, new Rectangle(p, TileSize));
+                        var brush = new SolidBrush(FillColor);
+                        g.FillRectangle(brush, new Rectangle(p, TileSize));
                     }
-                    CurrentTabInfo.EditImage(i3);
+                    CurrentTabInfo.EditImage(filled);
                     break;
                 case CurrentAction.Selection:
                     // A new press resets both corners to the same tile and starts a new selection.
@@ -444,22 +444,22 @@ namespace TileSetMaker2
                 return;
             }
 
-            var i2 = new Bitmap(CurrentTabInfo.Image);
+            var wiped = new Bitmap(CurrentTabInfo.Image);
             try
             {
                 //removing selected area
                 for (int x = SelFirstPoint.X; x < SelSecondPoint.X; x++)
                 {
-                    for (int y = SelFirstPoint.Y; y < Math.Min(SelSecondPoint.Y, i2.Height); y++)
+                    for (int y = SelFirstPoint.Y; y < Math.Min(SelSecondPoint.Y, wiped.Height); y++)
                     {
-                        i2.SetPixel(x, y, Color.Transparent);
+                        wiped.SetPixel(x, y, Color.Transparent);
                     }
                 }
             }
             catch (ArgumentException)
             {
             }
-            CurrentTabInfo.EditImage(i2);
+            CurrentTabInfo.EditImage(wiped);
             TcProj.SelectedTab.Invalidate(true);
             SetCurrentActionNone();
         }
@@ -480,15 +480,15 @@ namespace TileSetMaker2
             }
 
             //filling selected area
-            var i2 = new Bitmap(CurrentTabInfo.Image);
-            using (Graphics g = Graphics.FromImage(i2))
+            var filled = new Bitmap(CurrentTabInfo.Image);
+            using (Graphics g = Graphics.FromImage(filled))
             {
-                var bb = new SolidBrush(ColorDlg.Color);
-                g.FillRectangle(bb,
+                var brush = new SolidBrush(ColorDlg.Color);
+                g.FillRectangle(brush,
                                 new Rectangle(SelFirstPoint.X, SelFirstPoint.Y, SelSecondPoint.X - SelFirstPoint.X,
                                               SelSecondPoint.Y - SelFirstPoint.Y));
             }
-            CurrentTabInfo.EditImage(i2);
+            CurrentTabInfo.EditImage(filled);
             TcProj.SelectedTab.Invalidate(true);
             SetCurrentActionNone();
         }
