@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
@@ -49,8 +48,8 @@ namespace TileSetMaker2
 
                     try
                     {
-                        //pointer (for image)................HEADER............ SKIP "BM" bytes
-                        var ptr = new IntPtr((long)pinnedBuffer.AddrOfPinnedObject() + 52);
+                        // The pixels start 52 bytes into the DIB, past its header.
+                        var ptr = pinnedBuffer.AddrOfPinnedObject() + 52;
                         // The stride is width * 4 because each pixel takes four bytes and no row
                         // padding is needed. The Bitmap only wraps the pinned memory and does not
                         // own it.
@@ -247,12 +246,11 @@ namespace TileSetMaker2
             // Zoom is applied last by scaling the composited image. The PictureBox is resized to
             // match so the scroll area follows the zoom.
             var newSize = new Size((int) (canvas.Width*pi.Zoom), (int) (canvas.Height*pi.Zoom));
-            var composited = canvas;
-            canvas = canvas.Resize(newSize, true);
-            composited.Dispose();
-            pb.Size = newSize;
-            paintEventArgs.Graphics.DrawImage(canvas, new Point(0, 0));
+            var zoomed = canvas.Resize(newSize, true);
             canvas.Dispose();
+            pb.Size = newSize;
+            paintEventArgs.Graphics.DrawImage(zoomed, new Point(0, 0));
+            zoomed.Dispose();
         }
 
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
@@ -280,9 +278,9 @@ namespace TileSetMaker2
             SavedForUndo = false;
         }
 
-        private System.Drawing.Point SelFirstPoint;
+        private Point SelFirstPoint;
 
-        private System.Drawing.Point SelSecondPoint;
+        private Point SelSecondPoint;
 
         private SelectionSteps _selectionSteps;
 
@@ -408,8 +406,7 @@ namespace TileSetMaker2
             if (_numzooms > 2)
             return;
             _numzooms++;
-            float newZoom = CurrentTabInfo.Zoom*2;
-            CurrentTabInfo.Zoom = newZoom;
+            CurrentTabInfo.Zoom *= 2;
             InvalidatePicture();
         }
 
@@ -420,8 +417,7 @@ namespace TileSetMaker2
             if (_numzooms < -2)
                 return;
             _numzooms--;
-            float newZoom = CurrentTabInfo.Zoom/2;
-            CurrentTabInfo.Zoom = newZoom;
+            CurrentTabInfo.Zoom /= 2;
             InvalidatePicture();
         }
 
